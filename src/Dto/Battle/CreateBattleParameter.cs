@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Burst.Shared.Dto.Battle.Const;
 using Burst.Shared.Dto.Quest;
-using Burst.Shared.Common.AppCode;
+using static Burst.Shared.Common.AppCode;
 using Burst.Shared.Dto.MultiQuest;
 
 namespace Burst.Shared.Dto.Battle

@@ -22,7 +22,7 @@ namespace Burst.Shared.Dto.User {
         /// <summary>
         /// パーティ内の位置
         /// </summary>
-        public Common.AppCode.DeckPosition DeckPositionId { get; set; }
+        public AppCode.DeckPosition DeckPositionId { get; set; }
 
         /// <summary>
         /// EquipID character

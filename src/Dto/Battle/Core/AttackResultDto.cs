@@ -1,5 +1,5 @@
 using System;
-using Burst.Shared.Common.AppCode;
+using static Burst.Shared.Common.AppCode;
 using Burst.Shared.Dto.Battle.Const;
 
 namespace Burst.Shared.Dto.Battle.Core

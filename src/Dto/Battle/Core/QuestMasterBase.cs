@@ -1,0 +1,9 @@
+namespace Burst.Shared.Dto.Battle.Core
+{
+    /// <summary>
+    /// クエストマスターデータ
+    /// </summary>
+    public class QuestMasterBase
+    {
+    }
+}

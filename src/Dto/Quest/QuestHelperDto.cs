@@ -1,0 +1,9 @@
+namespace Burst.Shared.Dto.Quest
+{
+    /// <summary>
+    /// ヘルパーDTO
+    /// </summary>
+    public class QuestHelperDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Burst.Shared.Dto.Quest
+{
+    /// <summary>
+    /// クエストTipsマスタ
+    /// </summary>
+    public class QuestTipsMasterDto
+    {
+    }
+}

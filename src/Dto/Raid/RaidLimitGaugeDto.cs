@@ -1,0 +1,9 @@
+namespace Burst.Shared.Dto.Raid
+{
+    /// <summary>
+    /// レイドのリミットゲージ
+    /// </summary>
+    public class RaidLimitGaugeDto
+    {
+    }
+}

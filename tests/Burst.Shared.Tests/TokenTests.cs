@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Burst.Shared.Common;
+using Burst.Shared.Dto.Battle;
+using Burst.Shared.Dto.Battle.Const;
+using Burst.Shared.Dto.MultiQuest;
+using Xunit;
+
+namespace Burst.Shared.Tests
+{
+    public class TokenTests
+    {
+        const string DeviceGuid = "0f8fad5b-d9cb-469f-a165-70867728950e";
+
+        static CreateBattleParameter BattleParameter(int stageId, bool reversed)
+        {
+            var parameter = new CreateBattleParameter
+            {
+                BattleId = 12, StageId = stageId, AreaId = 3, EventNo = 1, QuestType = AppCode.QuestType.メイン, DeckId = 2,
+                RoomUsers = new Dictionary<AppCode.DeckPosition, RoomUserDto>(),
+                EnemyDeckTypes = new Dictionary<int, BattleConstBase.EnemyDeckType>(),
+            };
+            var positions = reversed
+                ? new[] { AppCode.DeckPosition.Position3, AppCode.DeckPosition.Position1 }
+                : new[] { AppCode.DeckPosition.Position1, AppCode.DeckPosition.Position3 };
+            foreach (var position in positions)
+            {
+                parameter.RoomUsers.Add(position, new RoomUserDto { DeckPosition = position });
+                parameter.EnemyDeckTypes.Add((int)position, (BattleConstBase.EnemyDeckType)((int)position * 2));
+            }
+            return parameter;
+        }
+
+        [Fact]
+        public void CreatePostToken_SignsTheParameterIndependentlyOfDictionaryOrder()
+        {
+            var token = AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(7, false));
+
+            Assert.Matches(new Regex("^[0-9a-f]{64}$"), token);
+            Assert.Equal(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(7, true)));
+            Assert.NotEqual(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(8, false)));
+            // printf 'SALT_SECRET_PLACEHOLDER<guid>' | sha256sum => 1ea573d2...debe, then
+            // printf '1ea573d2...debe/api/battle/continue' | sha256sum
+            Assert.Equal("ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230",
+                AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/continue"));
+        }
+    }
+}
