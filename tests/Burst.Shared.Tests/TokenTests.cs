@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using Burst.Shared.Common;
 using Burst.Shared.Dto.Battle;
 using Burst.Shared.Dto.Battle.Const;
+using Burst.Shared.Dto.Battle.Core;
 using Burst.Shared.Dto.MultiQuest;
 using Xunit;
 
@@ -43,6 +44,28 @@ namespace Burst.Shared.Tests
             // printf '1ea573d2...debe/api/battle/continue' | sha256sum
             Assert.Equal("ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230",
                 AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/continue"));
+        }
+
+        static BattleApiModel Model(params AppCode.DeckPosition[] positions)
+        {
+            var players = new List<BattleCharacterBase>();
+            foreach (var position in positions) players.Add(new BattleCharacterBase { DeckPosition = position });
+            return new BattleApiModel { BattleId = 40, TurnCount = 2, Players = players.ToArray() };
+        }
+
+        [Fact]
+        public void GetToken_SignsTheResultDataOrOnlyTheUrl()
+        {
+            var model = Model(AppCode.DeckPosition.Position1, AppCode.DeckPosition.Position2);
+            var token = new ApiActionResult { Data = model }.GetToken(DeviceGuid, "/api/battle/create");
+
+            Assert.Equal(AuthLogic.CreateResponseToken(DeviceGuid, "/api/battle/create", model), token);
+            Assert.NotEqual(AuthLogic.CreateResponseToken(DeviceGuid, "/api/battle/create"), token);
+            Assert.Equal(token, new ApiActionResult { Data = Model(AppCode.DeckPosition.Position2, AppCode.DeckPosition.Position1) }
+                .GetToken(DeviceGuid, "/api/battle/create"));
+            // Data that is no IApiResultDto signs the URL alone, the value worked out above.
+            Assert.Equal("ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230",
+                new ApiActionResult { Data = "plain" }.GetToken(DeviceGuid, "/api/battle/continue"));
         }
     }
 }
