@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Burst.Shared;
 using Burst.Shared.Common;
 using Burst.Shared.Dto.Battle;
 using Burst.Shared.Dto.Battle.Core;

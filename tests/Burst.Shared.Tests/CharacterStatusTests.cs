@@ -25,9 +25,8 @@ namespace Burst.Shared.Tests
         [Fact]
         public void AdjustStatus_InterpolatesByLevelUpToTheRarityMaxLevel()
         {
-            Assert.Equal(30, Character(1, AppCode.CharacterStatusType.バランス).MaxLevel);
-
             var first = Character(1, AppCode.CharacterStatusType.バランス);
+            Assert.Equal(30, first.MaxLevel);
             Assert.Equal(new[] { 100, 50, 20 }, new[] { first.HitPoint, first.AttackPower, first.Defense });
 
             var last = Character(30, AppCode.CharacterStatusType.バランス);

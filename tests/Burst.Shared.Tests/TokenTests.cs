@@ -12,6 +12,9 @@ namespace Burst.Shared.Tests
     public class TokenTests
     {
         const string DeviceGuid = "0f8fad5b-d9cb-469f-a165-70867728950e";
+        // printf 'SALT_SECRET_PLACEHOLDER<guid>' | sha256sum => 1ea573d2...debe, then
+        // printf '1ea573d2...debe/api/battle/continue' | sha256sum
+        const string UrlOnlyToken = "ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230";
 
         static CreateBattleParameter BattleParameter(int stageId, bool reversed)
         {
@@ -40,10 +43,7 @@ namespace Burst.Shared.Tests
             Assert.Matches(new Regex("^[0-9a-f]{64}$"), token);
             Assert.Equal(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(7, true)));
             Assert.NotEqual(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(8, false)));
-            // printf 'SALT_SECRET_PLACEHOLDER<guid>' | sha256sum => 1ea573d2...debe, then
-            // printf '1ea573d2...debe/api/battle/continue' | sha256sum
-            Assert.Equal("ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230",
-                AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/continue"));
+            Assert.Equal(UrlOnlyToken, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/continue"));
         }
 
         static BattleApiModel Model(params AppCode.DeckPosition[] positions)
@@ -63,9 +63,8 @@ namespace Burst.Shared.Tests
             Assert.NotEqual(AuthLogic.CreateResponseToken(DeviceGuid, "/api/battle/create"), token);
             Assert.Equal(token, new ApiActionResult { Data = Model(AppCode.DeckPosition.Position2, AppCode.DeckPosition.Position1) }
                 .GetToken(DeviceGuid, "/api/battle/create"));
-            // Data that is no IApiResultDto signs the URL alone, the value worked out above.
-            Assert.Equal("ca2d24267ee0bc61f9aa810c6a0fc7227218e5730540c5cbc2243e055c0ff230",
-                new ApiActionResult { Data = "plain" }.GetToken(DeviceGuid, "/api/battle/continue"));
+            // Data that is no IApiResultDto signs the URL alone.
+            Assert.Equal(UrlOnlyToken, new ApiActionResult { Data = "plain" }.GetToken(DeviceGuid, "/api/battle/continue"));
         }
     }
 }
