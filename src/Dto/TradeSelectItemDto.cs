@@ -28,10 +28,10 @@ namespace Burst.Shared.Dto {
         public object[] TokenProperties() {
             return new object[] {
                  this.TradeItemType,
-                 this.TradeCharacters != null ? this.TradeCharacters.OrderBy(x=>x.EquipId).Select(x => x.TokenProperties()).ToArray() : new object(),
-                 this.TradeGold != null? this.TradeGold.TokenProperties():new object(),
-                 this.TradeEvolutionItems != null ? this.TradeEvolutionItems.OrderBy(x=> x.Id).Select(x => x.TokenProperties()).ToArray() : new object(),
-                 this.TradeQuestTickets != null ? this.TradeQuestTickets.OrderBy(x=> x.Id).Select(x => x.TokenProperties()).ToArray() : new object(),
+                 this.TradeCharacters != null ? string.Join(" ", this.TradeCharacters.OrderBy(x=>x.EquipId).SelectMany(x => x.TokenProperties()).Select(x => x.ToString()).ToArray()) : new object(),
+                 this.TradeGold != null? string.Join(" ", this.TradeGold.TokenProperties().Select(x => x.ToString()).ToArray()):new object(),
+                 this.TradeEvolutionItems != null ? string.Join(" ", this.TradeEvolutionItems.OrderBy(x=> x.Id).SelectMany(x => x.TokenProperties()).Select(x => x.ToString()).ToArray()) : new object(),
+                 this.TradeQuestTickets != null ? string.Join(" ", this.TradeQuestTickets.OrderBy(x=> x.Id).SelectMany(x => x.TokenProperties()).Select(x => x.ToString()).ToArray()) : new object(),
             };
 
         }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Burst.Shared.Common;
+using Burst.Shared.Dto;
 using Burst.Shared.Dto.Battle;
 using Burst.Shared.Dto.Battle.Const;
 using Burst.Shared.Dto.Battle.Core;
@@ -44,6 +45,27 @@ namespace Burst.Shared.Tests
             Assert.Equal(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(7, true)));
             Assert.NotEqual(token, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/create", BattleParameter(8, false)));
             Assert.Equal(UrlOnlyToken, AuthLogic.CreatePostToken(DeviceGuid, "/api/battle/continue"));
+        }
+
+        static string TradeToken(int gold, params TradeCharacterDto[] characters)
+        {
+            var selection = new TradeSelectItemDto
+            {
+                TradeItemType = AppCode.TradeItemType.Character, TradeCharacters = characters, TradeGold = new TradeGoldDto { Gold = gold },
+            };
+            return AuthLogic.CreatePostToken(DeviceGuid, "/api/trade/select", selection);
+        }
+
+        [Fact]
+        public void CreatePostToken_SignsTheTradedItemsSortedById()
+        {
+            var first = new TradeCharacterDto { EquipId = 5, CharacterId = 100 };
+            var second = new TradeCharacterDto { EquipId = 9, CharacterId = 200 };
+            var token = TradeToken(1, first, second);
+
+            Assert.NotEqual(token, TradeToken(1000000, first, second));
+            Assert.NotEqual(token, TradeToken(1, first, new TradeCharacterDto { EquipId = 9, CharacterId = 201 }));
+            Assert.Equal(token, TradeToken(1, second, first));
         }
 
         static BattleApiModel Model(params AppCode.DeckPosition[] positions)
