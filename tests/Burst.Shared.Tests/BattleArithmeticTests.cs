@@ -50,13 +50,13 @@ namespace Burst.Shared.Tests
                 AttackMotion = Motion,
                 BurstAttackMotion = new BurstAttackMotionBase { HitCount = 2, AttackCount = 3, DamageEffectId = 902 },
                 ElementType = AppCode.ElementType.火, TargetElementType = AppCode.ElementType.水,
-                AttackPower = 1000, BurstTotalAverageDefense = 500, BurstTargetCount = 3, AttackPowerBuff = 1.0,
+                AttackPower = 1000, BurstTotalAverageDefense = 500, BurstTargetCount = 3, AttackPowerBuff = 1.0, DefenseBuff = 2.0,
                 DamagePercentage = 150, IsTargetShieldBreak = true, BurstAttackAddOnRate = 1.5, BurstAttackBuff = 1.2,
             });
 
-            // 1000 * (1 - 0.5 不利) - 0.2 * 500 = 400; * 150% / 3 targets / 2 hits / 10 = 10 (shield broken,
-            // no guard, combo 0, no critical); * 1.5 add-on rate * 1.2 burst buff = 18
-            Assert.Equal(-18, result.EffectPoint);
+            // 1000 * (1 - 0.5 不利) - 0.2 * 500 * 2.0 = 300; * 150% / 3 targets / 2 hits / 10 = 7.5 -> 8 (shield broken,
+            // no guard, combo 0, no critical); * 1.5 add-on rate * 1.2 burst buff = 14.4 -> 14
+            Assert.Equal(-14, result.EffectPoint);
             Assert.Equal(BattleConstBase.ElementAffinityType.不利, result.ElementAffinityType);
             Assert.Equal(902, result.DamageEffectId);
             Assert.Equal(3, result.AttackCount);

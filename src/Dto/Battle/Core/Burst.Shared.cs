@@ -414,7 +414,7 @@ namespace Burst.Shared.Dto.Battle.Core {
 			var aP = attackPower * (CorrectElementAffinityDamage(elementAffinityType) + attackBuff);
 
 			//防御力を展開 バーストは単体に当たるわけではないから、平均防御力を採用する
-			var dP = totalAverageDefense * BurstAttackRate;
+			var dP = totalAverageDefense * BurstAttackRate * defenseBuff;
 
 			//ダメージ値を求める
 			var dStatus = (aP - dP) * damagePercentage / 100 / targetCount / hitCount / 10;
