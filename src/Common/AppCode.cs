@@ -246,7 +246,7 @@ namespace Burst.Shared.Common {
         public const int RecoveryApDiamond = 3;
 
         /// <summary>APが1回復する間隔</summary>
-        public static readonly TimeSpan ActionPointHealIntervalTimeSpan = TimeSpan.FromSeconds(180);
+        public static readonly TimeSpan ActionPointHealIntervalTimeSpan = TimeSpan.FromSeconds(ActionPointHealIntervalSeconds);
 
         /// <summary>APが1回復する間隔[秒]</summary>
         public const int ActionPointHealIntervalSeconds = 60 * 3;    //180
