@@ -42,7 +42,7 @@ namespace Burst.Shared.Dto.User {
             values.Add(this.Uid);
             values.Add(this.DeckId);
             values.Add((int)this.DeckPositionId);
-            values.Add((long)this.EquipCharacterId);
+            values.Add(this.EquipCharacterId);
 
             if (this.UserEquipCharacter != null) {
                 values.AddRange(this.UserEquipCharacter.TokenProperties());

@@ -90,8 +90,8 @@ namespace Burst.Shared.Dto.Battle.Core {
 		/// dictionary order.
 		/// </summary>
 		public object[] TokenProperties() {
-			var playerInfo = this.Players == null ? string.Empty : string.Join(" ", this.Players.OrderBy(x => (int)x.DeckPosition).Select(x => x.ToString()).ToArray());
-			var auraInfo = this.AuraEffectCounts == null ? string.Empty : string.Join(" ", this.AuraEffectCounts.OrderBy(x => (int)x.Key).Select(x => (int)x.Key + "-" + x.Value.ToString()).ToArray());
+			var playerInfo = this.Players == null ? string.Empty : string.Join(" ", this.Players.OrderBy(x => x.DeckPosition).Select(x => x.ToString()).ToArray());
+			var auraInfo = this.AuraEffectCounts == null ? string.Empty : string.Join(" ", this.AuraEffectCounts.OrderBy(x => x.Key).Select(x => (int)x.Key + "-" + x.Value.ToString()).ToArray());
 
 			return new object[] {
 				this.FlexibleAppSettingsItem,
