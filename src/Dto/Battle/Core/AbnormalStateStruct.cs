@@ -21,7 +21,7 @@ namespace Burst.Shared.Dto.Battle.Core
         }
 
         /// <summary>
-        /// stateOfTheAbnormality
+        /// abnormal_state
         /// </summary>
         public BattleConstBase.CharacterAbnormalState AbnormalState { get; set; }
         /// <summary>
